@@ -1,4 +1,6 @@
+using System;
 using System.Collections;
+using Obdalin.Applib.PubDBTool;
 using Obdalin.Framework;
 
 namespace Obdalin.Applib.APMT0A
@@ -11,9 +13,34 @@ namespace Obdalin.Applib.APMT0A
 			return NotDone();
 		}
 
+		/// <summary>结转: 冻结仓库的账面库存按所选库位、零件、车型、供应商写入盘点清单 mesmt20h, 已在清单者跳过</summary>
 		public ExchData CreateMtList(ExchData param, ArrayList Arr, ArrayList arrel_no)
 		{
-			return NotDone();
+			ExchData result = new ExchData();
+			try
+			{
+				ExchData row = (ExchData)param["MT0AA"];
+				string whno = row["mt_whnol"].ToString();
+				result["CreateMtList"] = DBTool.Query("select 1 from mespb16h where mt_whno=@p0 and mt_freeze='Y'", whno).Rows.Count > 0;
+				if (!(bool)result["CreateMtList"]) return result;
+				ArrayList parts = new ArrayList();
+				foreach (object el_no in arrel_no)
+				{
+					if (el_no.ToString().Trim() != "") parts.Add(el_no.ToString().Trim());
+				}
+				result["listqty"] = DBTool.Execute(@"insert into mesmt20h (w_ym,w_sort,mt_whno,mt_area,el_no,su_no,mt_qty,mt_cardqty)
+					select @p1,@p2,s.mt_whno,s.mt_area,s.el_no,s.su_no,s.mt_qty,@p3 from mesmt10h s
+					where s.mt_whno=@p0 and (cardinality(@p4)=0 or s.mt_area=any(@p4)) and (cardinality(@p5)=0 or s.el_no=any(@p5))
+					and (@p6='' or s.el_no in (select el_no from mesel00h where model_no=@p6)) and (@p7='' or s.su_no=@p7)
+					and not exists (select 1 from mesmt20h l where l.w_ym=@p1 and l.mt_whno=s.mt_whno and l.mt_area=s.mt_area and l.el_no=s.el_no and l.su_no=s.su_no)",
+					whno, row["w_ym"].ToString(), row["w_sort"].ToString(), Convert.ToDecimal(row["mt_cardqty"]),
+					(string[])Arr.ToArray(typeof(string)), (string[])parts.ToArray(typeof(string)), row["el_noh"].ToString(), row["su_no"].ToString());
+			}
+			catch (Exception ex)
+			{
+				result["ErrorMsg"] = ex.Message;
+			}
+			return result;
 		}
 
 		public ExchData CreateMtListBlank(ExchData param)
