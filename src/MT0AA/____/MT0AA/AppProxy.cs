@@ -8,9 +8,10 @@ namespace Obdalin.Applib.APMT0A
 	/// <summary>MT0A 模块的服务端逻辑, 直接连数据库</summary>
 	public class AppProxy
 	{
+		/// <summary>该年月、仓库的清单中尚未盘点的行</summary>
 		public ExchData CheckMt(ExchData param)
 		{
-			return NotDone();
+			return ListLines(param, "mt_chkqty", "mt_chkqty is null");
 		}
 
 		/// <summary>结转: 冻结仓库的账面库存按所选库位、零件、车型、供应商写入盘点清单 mesmt20h, 已在清单者跳过</summary>
@@ -43,20 +44,31 @@ namespace Obdalin.Applib.APMT0A
 			return result;
 		}
 
+		/// <summary>该年月、仓库的空白盘点清单: 各行的盘点数留空</summary>
 		public ExchData CreateMtListBlank(ExchData param)
 		{
-			return NotDone();
+			return ListLines(param, "null::numeric mt_chkqty", "true");
 		}
 
+		/// <summary>盘点数与账面不符的行, mt_diff 为差异</summary>
 		public ExchData CreateMtdiff(ExchData param)
 		{
-			return NotDone();
+			return ListLines(param, "mt_chkqty,mt_chkqty-mt_qty mt_diff", "mt_chkqty<>mt_qty");
 		}
 
-		private ExchData NotDone()
+		private ExchData ListLines(ExchData param, string counted, string where)
 		{
 			ExchData result = new ExchData();
-			result["ErrorMsg"] = "尚未实现";
+			try
+			{
+				ExchData row = (ExchData)param["MT0AA"];
+				result["mesmt20h"] = DBTool.Query("select w_ym,w_sort,mt_whno,mt_area,el_no,su_no,mt_qty," + counted + ",mt_cardqty from mesmt20h where w_ym=@p0 and mt_whno=@p1 and "
+					+ where + " order by mt_area,el_no,su_no", row["w_ym"].ToString(), row["mt_whnol"].ToString());
+			}
+			catch (Exception ex)
+			{
+				result["ErrorMsg"] = ex.Message;
+			}
 			return result;
 		}
 	}
