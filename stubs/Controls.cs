@@ -35,13 +35,11 @@ namespace Obdalin.Controls
 
 	public class FunbarRange
 	{
-		public string Caption;
 		/// <summary>按钮开关, 第 4 位为存储</summary>
 		public string Mask;
 
 		public FunbarRange(string caption, string mask, string param3, string param4, string param5)
 		{
-			Caption = caption;
 			Mask = mask;
 		}
 	}
