@@ -118,6 +118,7 @@ namespace MT0AA.Tests
 		{
 			Save(sort, ym, warehouse, supplier);
 			Assert.Contains(message, messages[0]);
+			Assert.DoesNotContain(messages, shown => shown.Contains("完成结转盘点清单"));
 			Assert.Empty(ListLines());
 		}
 	}

@@ -32,7 +32,7 @@ namespace Obdalin.Forms
 
 		public bool CreateMtList(ExchData param, ArrayList Arr, ArrayList arrel_no)
 		{
-			bool flag= true;
+			bool flag= false;
 			ClientParam.GetParam = proxy.CreateMtList(param,Arr,arrel_no);
 			if (ClientParam.IsSuccess)
 			{
