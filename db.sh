@@ -10,4 +10,4 @@ if [ ! -d $DATA ]; then
 fi
 $PG $BIN/pg_ctl -D $DATA status >/dev/null || $PG $BIN/pg_ctl -D $DATA -w -l $DATA/log -o "-p 55432 -k /tmp -c listen_addresses=localhost" start
 $PG psql -h localhost -p 55432 -Atc "select 1 from pg_database where datname='mes'" | grep -q 1 || $PG createdb -h localhost -p 55432 mes
-PGOPTIONS="-c client_min_messages=warning" $PG psql -q -h localhost -p 55432 -d mes -v ON_ERROR_STOP=1 < "$(dirname "$0")/src/MT0AA/____/MT0AA/mes.sql"
+PGOPTIONS="-c client_min_messages=warning" $PG psql -q -h localhost -p 55432 -d mes -v ON_ERROR_STOP=1 < "$(dirname "$0")/src/MT0AA/mes.sql"
