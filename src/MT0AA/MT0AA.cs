@@ -78,7 +78,7 @@ namespace Obdalin.Forms
 			string[] str = txtEl_No.Text.Split(',');
 			for(int i = 0 ; i < str.Length ; i++)
 			{
-				arrel_no.Add(str[i].ToString());
+				arrel_no.Add(str[i]);
 			}
 
 			ClientParam.InitilizeParam();
@@ -448,7 +448,7 @@ namespace Obdalin.Forms
             {
                 case "MT0AA":
                     MT0AA frmMT0AA = new MT0AA();
-                    frmMT0AA.Show((DockPanel)(object)mainForm, DockState.Document);
+                    frmMT0AA.Show((DockPanel)mainForm, DockState.Document);
                     return;
             }
         }
