@@ -1,21 +1,7 @@
-// 厂商框架 Obdalin.Applib 与其数据库工具 PubDBTool 的替身 (stand-in for the maker's framework).
-using System;
+// 厂商框架 Obdalin.Applib 的数据库工具 PubDBTool 的替身 (stand-in for the maker's framework).
 using System.Configuration;
 using Npgsql;
 using Obdalin.Framework;
-
-namespace Obdalin.Applib
-{
-	public static class ValidateUtil
-	{
-		public static int ToInt32(object value)
-		{
-			int result;
-			int.TryParse(Convert.ToString(value), out result);
-			return result;
-		}
-	}
-}
 
 namespace Obdalin.Applib.PubDBTool
 {

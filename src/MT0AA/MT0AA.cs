@@ -84,10 +84,6 @@ namespace Obdalin.Forms
 			ClientParam.InitilizeParam();
 			dataMT0AA["mt_cardqty"] = 1;
 			ClientParam.SendParam["MT0AA"] = dataMT0AA.PackRow();
-			String yyyyMM=dataMT0AA["w_ym"].ToString();
-			String whnol = dataMT0AA["mt_whnol"].ToString();
-			String whnoh = dataMT0AA["mt_whnoh"].ToString();
-			int listqty = ValidateUtil.ToInt32(ClientParam.GetParam["listqty"]);
 
 			//完成结转
 			bool SaveFlag = MT0AClient.Instance.CreateMtList(ClientParam.SendParam,Arr,arrel_no);
