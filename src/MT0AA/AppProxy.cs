@@ -15,7 +15,7 @@ namespace Obdalin.Applib.APMT0A
 		}
 
 		/// <summary>结转: 冻结仓库的账面库存按所选库位、零件、车型、供应商写入盘点清单 mesmt20h, 已在清单者跳过</summary>
-		public ExchData CreateMtList(ExchData param, ArrayList Arr, ArrayList arrel_no)
+		public ExchData CreateMtList(ExchData param, ArrayList arrmt_area, ArrayList arrel_no)
 		{
 			ExchData result = new ExchData();
 			try
@@ -35,7 +35,7 @@ namespace Obdalin.Applib.APMT0A
 					and (@p6='' or s.el_no in (select el_no from mesel00h where model_no=@p6)) and (@p7='' or s.su_no=@p7)
 					and not exists (select 1 from mesmt20h l where l.w_ym=@p1 and l.mt_whno=s.mt_whno and l.mt_area=s.mt_area and l.el_no=s.el_no and l.su_no=s.su_no)",
 					whno, row["w_ym"].ToString(), row["w_sort"].ToString(), Convert.ToDecimal(row["mt_cardqty"]),
-					(string[])Arr.ToArray(typeof(string)), (string[])parts.ToArray(typeof(string)), row["el_noh"].ToString(), row["su_no"].ToString());
+					(string[])arrmt_area.ToArray(typeof(string)), (string[])parts.ToArray(typeof(string)), row["el_noh"].ToString(), row["su_no"].ToString());
 			}
 			catch (Exception ex)
 			{

@@ -68,10 +68,10 @@ namespace Obdalin.Forms
 
 		private void dataMT0AA_SaveRow(object sender, SaveRowEventArgs e)
 		{
-			ArrayList Arr = new ArrayList();
+			ArrayList arrmt_area = new ArrayList();
 			for(int i = 0 ; i < checkmt_area.CheckedItems.Count ; i++)
 			{
-				Arr.Add(checkmt_area.CheckedItems[i].ToString());
+				arrmt_area.Add(checkmt_area.CheckedItems[i].ToString());
 			}
 
 			ArrayList arrel_no = new ArrayList();
@@ -86,7 +86,7 @@ namespace Obdalin.Forms
 			ClientParam.SendParam["MT0AA"] = dataMT0AA.PackRow();
 
 			//完成结转
-			bool SaveFlag = MT0AClient.Instance.CreateMtList(ClientParam.SendParam,Arr,arrel_no);
+			bool SaveFlag = MT0AClient.Instance.CreateMtList(ClientParam.SendParam,arrmt_area,arrel_no);
 
 			if(SaveFlag)  
 			{																																																			

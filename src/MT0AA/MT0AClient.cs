@@ -30,10 +30,10 @@ namespace Obdalin.Forms
 		}
 
 
-		public bool CreateMtList(ExchData param, ArrayList Arr, ArrayList arrel_no)
+		public bool CreateMtList(ExchData param, ArrayList arrmt_area, ArrayList arrel_no)
 		{
 			bool flag= false;
-			ClientParam.GetParam = proxy.CreateMtList(param,Arr,arrel_no);
+			ClientParam.GetParam = proxy.CreateMtList(param,arrmt_area,arrel_no);
 			if (ClientParam.IsSuccess)
 			{
 				flag = (bool)ClientParam.GetParam["CreateMtList"];
